@@ -38,7 +38,7 @@ namespace UnityEngine
 
         private static void Write(string level, object message, Object context)
         {
-            Console.WriteLine(context == null ? level + ": " + message : level + ": " + message + " (context: " + context + ")");
+            Console.WriteLine(level + ": " + message + (context == null ? "" : " (context: " + context + ")"));
         }
     }
 }
